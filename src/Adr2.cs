@@ -27,9 +27,9 @@ public class Adr2 : MonoBehaviour {
     }
 
     if (this.adrw == 175.0f && Input.GetKey("x")) {
-      this.myspeed = 35.0f;
+      Walk.myspeed = 35.0f;
       if (this.adrw == 0f) {
-        this.myspeed = 7.0f;
+        Walk.myspeed = 7.0f;
       }
     }
   }

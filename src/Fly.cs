@@ -70,6 +70,7 @@ public class Fly : MonoBehaviour {
       this.ms = this.msh;
       this.mas = this.mash;
     }
+    this.transform.Translate(UnityEngine.Random.Range(this.ms, this.mas), 0.0f, 0.0f * Time.deltaTime);
 
     originalRotation = transform.rotation;
     // Each line copies the current rotation component by component. The target is built fresh
