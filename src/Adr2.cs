@@ -21,8 +21,8 @@ public class Adr2 : MonoBehaviour {
 
   void Update() {
     float lr = (this.transform.position - this.a1.transform.position).magnitude;
-    // The bar grows by 1 per frame, so its speed depends on the frame rate.
-    if (lr < 50f) {
+    // The bar grows by 1 per frame up to 175, so its speed depends on the frame rate.
+    if (lr < 50f && this.adrw < 175.0f) {
       this.adrw++;
     }
 

@@ -9,9 +9,10 @@ public class BlackDie : MonoBehaviour {
   public static float diemsek;
 
   void Start() {
-    // c is static and shared with GiveMe, so the fade restarts from transparent when the scene
-    // starts.
+    // c and diemsek are static and shared with GiveMe, so the fade and the 1500 frames restart when
+    // the scene starts.
     BlackDie.c.a = 0.0f;
+    BlackDie.diemsek = 0.0f;
   }
 
   void Update() {

@@ -9,7 +9,7 @@ public class LauncherMap1 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "lava.txt") {
       Application.LoadLevel("1");
     }

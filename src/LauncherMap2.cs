@@ -9,7 +9,7 @@ public class LauncherMap2 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "bombardir.txt") {
       Application.LoadLevel("Map2");
     }

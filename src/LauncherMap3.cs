@@ -9,7 +9,7 @@ public class LauncherMap3 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "anomalles.txt") {
       Application.LoadLevel("Map3");
     }

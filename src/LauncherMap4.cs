@@ -9,7 +9,7 @@ public class LauncherMap4 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "ufo.txt") {
       Application.LoadLevel("Map4");
     }

@@ -9,7 +9,7 @@ public class LauncherMap5 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "meteorain.txt") {
       Application.LoadLevel("Map5");
     }

@@ -9,7 +9,7 @@ public class LauncherMap6 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "water.txt") {
       Application.LoadLevel("Map6");
     }

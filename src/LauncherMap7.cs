@@ -9,7 +9,7 @@ public class LauncherMap7 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "ice.txt") {
       Application.LoadLevel("Map7");
     }

@@ -9,7 +9,7 @@ public class LauncherMap8 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "totems.txt") {
       Application.LoadLevel("Map8");
     }

@@ -9,7 +9,7 @@ public class LauncherMap9 : MonoBehaviour {
   public string fileName;
 
   void Update() {
-    StreamReader reader = new StreamReader(fileName);
+    using StreamReader reader = new StreamReader(fileName);
     if (fileName == "bugs.txt") {
       Application.LoadLevel("Map9");
     }

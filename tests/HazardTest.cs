@@ -150,7 +150,6 @@ public class HazardTest : SceneTest {
 
   [Fact]
   public void ThirstDarkensToDeathAndWaterRestartsIt() {
-    BlackDie.diemsek = 0;
     var thirst = Add<BlackDie>();
     thirst.die = Overlay;
     var water = new GameObject("Water", prefab: true);
@@ -175,6 +174,12 @@ public class HazardTest : SceneTest {
     Assert.DoesNotContain(copy, Host.Objects);
     Assert.Equal(0.1007f, Host.Drawn.Single().alpha, 5);
     Run(1498);
+    Assert.Null(Host.Level);
+    Run(1);
+    Assert.Equal("die", Host.Level);
+    Host.Reset();
+    Add<BlackDie>().die = Overlay;
+    Run(1499);
     Assert.Null(Host.Level);
     Run(1);
     Assert.Equal("die", Host.Level);

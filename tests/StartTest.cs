@@ -66,6 +66,7 @@ public class LauncherTest : SceneTest, IDisposable {
       Launchers(Files);
       Host.Frame();
       Assert.Equal(MenuTest.Levels[k], Host.Level);
+      new FileStream(Files[k], FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
       File.Delete(Files[k]);
     }
   }
