@@ -10,7 +10,7 @@ public class Fly : MonoBehaviour {
   public float masl;
   public float msh;
   public float mash;
-  public float s = (float)60;
+  public float s = 60f;
   public float msek;
   public GUIStyle myGUIStyle;
 

@@ -5,13 +5,13 @@ using UnityEngine;
 /// "survive".
 /// </summary>
 public class Map1 : MonoBehaviour {
-  public float s = (float)60;
+  public float s = 60f;
   public float msek;
   public GUIStyle myGUIStyle;
 
   void Update() {
     this.msek++;
-    if (this.msek == (float)60) {
+    if (this.msek == 60) {
       this.msek = 0;
       this.s--;
     }
