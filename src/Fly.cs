@@ -29,12 +29,6 @@ public class Fly : MonoBehaviour {
     if (this.s == 0.0f) {
       Application.LoadLevel("survive");
     }
-    Quaternion originalRotation;
-    Quaternion r6;
-    Quaternion l;
-    Quaternion r7;
-    Quaternion r8;
-    Quaternion r9;
     // Below 40 the ms and mas values come back from the low-altitude copies, and above 40 the
     // copies are refreshed.
     if (this.transform.position.y < 40.0f) {
@@ -72,59 +66,47 @@ public class Fly : MonoBehaviour {
     }
     this.transform.Translate(UnityEngine.Random.Range(this.ms, this.mas), 0.0f, 0.0f * Time.deltaTime);
 
-    originalRotation = transform.rotation;
-    // Each line copies the current rotation component by component. The target is built fresh
-    // every frame.
-    r6 = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-
-    originalRotation = transform.rotation;
-    l = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-
-    originalRotation = transform.rotation;
-    r7 = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-
-    originalRotation = transform.rotation;
-    r8 = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-
-    originalRotation = transform.rotation;
-    r9 = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
-
-    originalRotation = transform.rotation;
-    Quaternion r10 = new Quaternion(originalRotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
+    // Each target starts as the current rotation, so it is built afresh every frame.
+    Quaternion aTarget = transform.rotation;
+    Quaternion dTarget = transform.rotation;
+    Quaternion wTarget = transform.rotation;
+    Quaternion sTarget = transform.rotation;
+    Quaternion qTarget = transform.rotation;
+    Quaternion eTarget = transform.rotation;
 
     // Each target is 10 degrees of yaw or pitch, or 5 degrees of roll, away from the current
     // rotation in local space.
-    r6 *= Quaternion.Euler(0, 10, 0);
-    l *= Quaternion.Euler(0, -10, 0);
-    r8 *= Quaternion.Euler(0, 0, 5);
-    r7 *= Quaternion.Euler(0, 0, -5);
-    r9 *= Quaternion.Euler(10, 0, 0);
-    r10 *= Quaternion.Euler(-10, 0, 0);
+    aTarget *= Quaternion.Euler(0, 10, 0);
+    dTarget *= Quaternion.Euler(0, -10, 0);
+    sTarget *= Quaternion.Euler(0, 0, 5);
+    wTarget *= Quaternion.Euler(0, 0, -5);
+    qTarget *= Quaternion.Euler(10, 0, 0);
+    eTarget *= Quaternion.Euler(-10, 0, 0);
     // A Slerp factor of deltaTime moves a fraction of the way each frame. Holding a key keeps
     // turning, because the target moves along with the rotation.
     if (Input.GetKey("d")) {
       // d turns toward negative yaw and a turns toward positive yaw.
-      transform.rotation = Quaternion.Slerp(transform.rotation, l, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, dTarget, 1 * Time.deltaTime);
     }
 
     if (Input.GetKey("a")) {
-      transform.rotation = Quaternion.Slerp(transform.rotation, r6, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, aTarget, 1 * Time.deltaTime);
     }
 
     if (Input.GetKey("s")) {
-      transform.rotation = Quaternion.Slerp(transform.rotation, r8, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, sTarget, 1 * Time.deltaTime);
     }
 
     if (Input.GetKey("w")) {
-      transform.rotation = Quaternion.Slerp(transform.rotation, r7, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, wTarget, 1 * Time.deltaTime);
     }
 
     if (Input.GetKey("q")) {
-      transform.rotation = Quaternion.Slerp(transform.rotation, r9, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, qTarget, 1 * Time.deltaTime);
     }
 
     if (Input.GetKey("e")) {
-      transform.rotation = Quaternion.Slerp(transform.rotation, r10, 1 * Time.deltaTime);
+      transform.rotation = Quaternion.Slerp(transform.rotation, eTarget, 1 * Time.deltaTime);
     }
   }
   void OnGUI() {
