@@ -20,9 +20,9 @@ public class Adr2 : MonoBehaviour {
   }
 
   void Update() {
-    float lr = (this.transform.position - this.a1.transform.position).magnitude;
+    float distance = (this.transform.position - this.a1.transform.position).magnitude;
     // The bar grows by 1 per frame up to 175, so its speed depends on the frame rate.
-    if (lr < 50f && this.adrw < 175.0f) {
+    if (distance < 50f && this.adrw < 175.0f) {
       this.adrw++;
     }
 

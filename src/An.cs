@@ -32,9 +32,9 @@ public class An : MonoBehaviour {
   void Update() {
     // Range with int arguments excludes the maximum, so the speed is 1 to 12 units per second,
     // picked again each frame.
-    int an2 = UnityEngine.Random.Range(1, 13);
+    int speed = UnityEngine.Random.Range(1, 13);
     this.transform.LookAt(this.target);
-    this.transform.Translate(Vector3.forward * an2 * Time.deltaTime);
+    this.transform.Translate(Vector3.forward * speed * Time.deltaTime);
     if (An.anomt == true) {
       // Counts frames, not time: 60 frames is one second only at 60 fps, so 3 seconds means 180
       // frames.

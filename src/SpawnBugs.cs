@@ -11,9 +11,9 @@ public class SpawnBugs : MonoBehaviour {
   /// Two draws from 1 to 999 match with a chance of 1 in 999 per frame.
   /// </summary>
   void Update() {
-    int ks = UnityEngine.Random.Range(1, 1000);
-    int g = UnityEngine.Random.Range(1, 1000);
-    if (ks == g) {
+    int firstDraw = UnityEngine.Random.Range(1, 1000);
+    int secondDraw = UnityEngine.Random.Range(1, 1000);
+    if (firstDraw == secondDraw) {
       // The Euler arguments are given in the order RX, RZ, RY.
       Instantiate(this.bug, this.transform.position, Quaternion.Euler(this.RX, this.RZ, this.RY));
     }

@@ -16,11 +16,11 @@ public class SpawnMeteors : MonoBehaviour
 		int RandomsZ = UnityEngine.Random.Range(50, 250);
 		
 		// Integer Range excludes the upper bound, so this picks 1, 2 or 3, one per meteor prefab.
-		int Random = UnityEngine.Random.Range(1, 4);
+		int meteorNumber = UnityEngine.Random.Range(1, 4);
 		
-		int RandomS = UnityEngine.Random.Range(0, 180);
-		int RandomSz = UnityEngine.Random.Range(0, 180);
-		int RandomSy = UnityEngine.Random.Range(0, 180);
+		int angleX = UnityEngine.Random.Range(0, 180);
+		int angleY = UnityEngine.Random.Range(0, 180);
+		int angleZ = UnityEngine.Random.Range(0, 180);
 		
 		
 		
@@ -28,9 +28,9 @@ public class SpawnMeteors : MonoBehaviour
 		// about three seconds.
 		msek++;
 		
-	 	if(Random == 1 && msek == 180)
+	 	if(meteorNumber == 1 && msek == 180)
         {
-            Instantiate(Meteor1, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(RandomS,RandomSz,RandomSy));
+            Instantiate(Meteor1, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(angleX,angleY,angleZ));
             msek = 0;
         }
 
@@ -40,9 +40,9 @@ public class SpawnMeteors : MonoBehaviour
 
 
 
-        if(Random == 2 && msek == 180)
+        if(meteorNumber == 2 && msek == 180)
         {
-            Instantiate(Meteor2, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(RandomS,RandomSz,RandomSy));
+            Instantiate(Meteor2, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(angleX,angleY,angleZ));
             msek = 0;
         }
 
@@ -54,9 +54,9 @@ public class SpawnMeteors : MonoBehaviour
 
 
 
-        if(Random == 3 && msek == 180)
+        if(meteorNumber == 3 && msek == 180)
         {
-            Instantiate(Meteor3, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(RandomS,RandomSz,RandomSy));
+            Instantiate(Meteor3, new Vector3(RandomsX, 100, RandomsZ), Quaternion.Euler(angleX,angleY,angleZ));
             msek = 0;
         }
 	}

@@ -11,11 +11,11 @@ public class SpawnSharks : MonoBehaviour
 	
 	void Update () {
 		
-		int Random = UnityEngine.Random.Range(1, 1000);
-		int Random2 = UnityEngine.Random.Range(1, 1000);
+		int firstDraw = UnityEngine.Random.Range(1, 1000);
+		int secondDraw = UnityEngine.Random.Range(1, 1000);
 		
 		// Two independent draws from 1 to 999 match with chance 1 in 999 per frame.
-		if(Random == Random2)
+		if(firstDraw == secondDraw)
 		{
 			Instantiate(Shark, transform.position, Quaternion.Euler(RX, RZ, RY));
 		}
